@@ -1,0 +1,9 @@
+namespace SERP.Framework.Entities
+{
+    /// <summary>
+    /// Base class of the module's entities.
+    /// </summary>
+    public abstract class BaseEntity
+    {
+    }
+}

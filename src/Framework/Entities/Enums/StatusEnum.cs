@@ -1,0 +1,7 @@
+namespace SERP.Framework.Entities.Enums
+{
+    public enum StatusEnum
+    {
+        NONE = 0
+    }
+}

@@ -1,0 +1,7 @@
+namespace SERP.Framework.Entities.Interfaces
+{
+    public interface IDescriptionEntity
+    {
+        string Description { get; set; }
+    }
+}

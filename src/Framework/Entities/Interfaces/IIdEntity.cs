@@ -1,0 +1,9 @@
+using System;
+
+namespace SERP.Framework.Entities.Interfaces
+{
+    public interface IIdEntity
+    {
+        Guid Id { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SERP.Framework.Entities.Metadata.Enums
+{
+    public enum MetafieldTypeEnum
+    {
+        BigString
+    }
+}
