@@ -117,8 +117,7 @@ namespace SERP.RoyaltyFundsMng.Entities
                 {
                     if (!string.IsNullOrWhiteSpace( MetadataContent))
                     {
-                        var results = System.Text.Json.JsonSerializer.Deserialize<List<SERP.Framework.Entities.Metadata.MetaField>>(MetadataContent);
-                        return results;
+                        return System.Text.Json.JsonSerializer.Deserialize<List<SERP.Framework.Entities.Metadata.MetaField>>(MetadataContent);
                     }
                     return null;
                 }
